@@ -49,18 +49,18 @@ namespace PririRa
 				PririRaToolkit.Constants.NewVersionDownloadPage_Release = "http://Downloads.Dalladex.example/Latest.htm";
 				PririRaToolkit.Constants.NewVersionDownloadPage_Beta = "http://Downloads.Dalladex.example/Latest_Beta.htm";
 
-				Stream iconStream = typeof(CMain).Assembly.GetManifestResourceStream("PririRa.App.ico");
+				Stream resourceStream = typeof(CMain).Assembly.GetManifestResourceStream("PririRa.App.ico");
 				// The icon is created from an embedded resource; if the resource name does not
 				// match, the stream is null and the failure is caught and logged below.
-				PririRaToolkit.Constants.Get().SetIcon(new System.Drawing.Icon(iconStream));
+				PririRaToolkit.Constants.Get().SetIcon(new System.Drawing.Icon(resourceStream));
 
-				iconStream = typeof(CMain).Assembly.GetManifestResourceStream("PririRa.Splash.png");
+				resourceStream = typeof(CMain).Assembly.GetManifestResourceStream("PririRa.Splash.png");
 				// Image.FromStream needs the stream to stay open for as long as the image is in
 				// use, so these streams are never disposed.
-				PririRaToolkit.Constants.ImageSplash = System.Drawing.Image.FromStream(iconStream);
+				PririRaToolkit.Constants.ImageSplash = System.Drawing.Image.FromStream(resourceStream);
 
-				iconStream = typeof(CMain).Assembly.GetManifestResourceStream("PririRa.Wizard.png");
-				PririRaToolkit.Constants.ImageWizard = System.Drawing.Image.FromStream(iconStream);
+				resourceStream = typeof(CMain).Assembly.GetManifestResourceStream("PririRa.Wizard.png");
+				PririRaToolkit.Constants.ImageWizard = System.Drawing.Image.FromStream(resourceStream);
 
 				// Any exception thrown from here on, as well as from the setup above, is logged
 				// rather than shown to the user.
